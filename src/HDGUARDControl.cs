@@ -6,11 +6,11 @@ namespace HDGUARDX
 {
     /// <summary>
     /// COM clients create this class through the ProgId or Guid, so changing either breaks callers
-    /// already registered against them. With ClassInterfaceType.None, only the explicitly
-    /// implemented interfaces are visible to COM.
+    /// already registered against them. With ClassInterfaceType.AutoDispatch, COM clients such as
+    /// scripts reach the public methods through IDispatch.
     /// </summary>
     [Guid("C13EFECD-C2FE-4503-BB55-F3A6C63D4D54")
-    , ClassInterface(ClassInterfaceType.None)
+    , ClassInterface(ClassInterfaceType.AutoDispatch)
     , ProgId("HDGUARDX.HDGUARDControl")]
     public class HDGUARDControl
     {
